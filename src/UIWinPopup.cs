@@ -851,37 +851,37 @@ public class UIWinPopup : MonoBehaviour
             });
         }
 
-        if(LevelLoader.instance.level.ToString() == "2")
+        if(LevelLoader.instance.level == 2)
         {
             Social.ReportProgress("ACHIEVEMENT_ID_LEVEL_2", 100.0f, (bool success) =>
             {
             });
         }
-        else if(LevelLoader.instance.level.ToString() == "16")
+        else if(LevelLoader.instance.level == 16)
         {
             Social.ReportProgress("ACHIEVEMENT_ID_LEVEL_16", 100.0f, (bool success) =>
             {
             });
         }
-        else if(LevelLoader.instance.level.ToString() == "39")
+        else if(LevelLoader.instance.level == 39)
         {
             Social.ReportProgress("ACHIEVEMENT_ID_LEVEL_39", 100.0f, (bool success) =>
             {
             });
         }
-        else if(LevelLoader.instance.level.ToString() == "63")
+        else if(LevelLoader.instance.level == 63)
         {
             Social.ReportProgress("ACHIEVEMENT_ID_LEVEL_63", 100.0f, (bool success) =>
             {
             });
         }
-        else if(LevelLoader.instance.level.ToString() == "89")
+        else if(LevelLoader.instance.level == 89)
         {
             Social.ReportProgress("ACHIEVEMENT_ID_LEVEL_89", 100.0f, (bool success) =>
             {
             });
         }
-        else if(LevelLoader.instance.level.ToString() == "109")
+        else if(LevelLoader.instance.level == 109)
         {
             Social.ReportProgress("ACHIEVEMENT_ID_LEVEL_109", 100.0f, (bool success) =>
             {
